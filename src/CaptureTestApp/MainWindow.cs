@@ -52,8 +52,10 @@ namespace CaptureTestApp
 
 			var encProperty = ImageEncodingProperties.CreateJpeg();
 
+			var folder = await KnownFolders.DocumentsLibrary.CreateFolderAsync("daldarix", CreationCollisionOption.OpenIfExists);
+			folder = await folder.CreateFolderAsync("temp", CreationCollisionOption.OpenIfExists);
 			var file =
-				await KnownFolders.DocumentsLibrary.CreateFileAsync(@"daldarix\temp\kmtPreview.jpg", CreationCollisionOption.ReplaceExisting);
+				await folder.CreateFileAsync("kmtPreview.jpg", CreationCollisionOption.ReplaceExisting);
 
 
 			await capture.CapturePhotoToStorageFileAsync(encProperty, file);
